@@ -27,11 +27,10 @@ public class PickAndPlace : NXOpen.BehaviorDef
 
     public override void Step(NXOpen.IRuntimeContext context, double dt)
     {
-        // Attach is re-applied every step while the signal stays on, so the joint follows whatever
-        // the sensor reports first.
+        // Attach is set once while the signal stays on, so the joint keeps the part it took first.
         if (GripSignal.BoolValue)
         {
-            if (Sensor.Triggered)
+            if (Sensor.Triggered && FixedJoint.Attach == null)
             {
                 // attach
                 try

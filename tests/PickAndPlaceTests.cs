@@ -11,8 +11,8 @@ public class PickAndPlaceTests
     }
 
     [Fact]
-    public void GripsFirstPartFollowsItAndReleases() =>
-        Assert.Equal("Box True\nCup True\nCup True\n- False\n", Run("1 1 Box Cup\n1 1 Cup\n1 0\n0 0"));
+    public void GripsFirstPartHoldsItAndReleases() =>
+        Assert.Equal("Box True\nBox True\nBox True\n- False\n", Run("1 1 Box Cup\n1 1 Cup\n1 0\n0 0"));
 
     [Fact]
     public void NotTriggeredOrEmptyListAttachesNothing() =>
