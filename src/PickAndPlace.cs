@@ -38,8 +38,7 @@ public class PickAndPlace : NXOpen.BehaviorDef
                     // Only the first intersected shape is taken; its owning rigid body becomes the
                     // gripped part. If the list is empty or the shape is not a ShapeBody, the
                     // exception is swallowed and nothing attaches this step.
-                    NXOpen.RigidBody entity = ((NXOpen.ShapeBody)Sensor.Intersects[0]).GetOwner();
-                    FixedJoint.Attach = entity;
+                    FixedJoint.Attach = ((NXOpen.ShapeBody)Sensor.Intersects[0]).GetOwner();
                     FixedJoint.Active = true;
                 }
                 catch (System.Exception)
